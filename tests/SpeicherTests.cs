@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 // The engine's state is static, so no two tests may run at once.
@@ -9,9 +8,7 @@ public class SpeicherTests
     [Fact]
     public void VerlaufFuegtAmCursorEinUndLeert()
     {
-        Engine.Reset();
-        new GameObject("Speicherobjekt").AddComponent<Speicher>();
-        Engine.Frame();
+        Player.Start();
         Speicher.SceneSafe_Static(3);
         Speicher.SceneSafe_Static(5);
         Speicher.aSceneChange_static(false);

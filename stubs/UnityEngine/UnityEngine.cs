@@ -70,6 +70,11 @@ namespace UnityEngine
             return components.OfType<T>().FirstOrDefault();
         }
 
+        public T[] GetComponents<T>()
+        {
+            return components.OfType<T>().ToArray();
+        }
+
         /// <summary>Only objects that are active, their parents too, are found.</summary>
         public static GameObject Find(string name)
         {
