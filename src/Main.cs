@@ -64,11 +64,11 @@ public class Main : MonoBehaviour
     }
     public void wiederholen() {
         Debug.Log("wiederholen");
-        // Reloads only while the position is within the stored history length.
-        if (Speicher.getaScene_Static() <= Speicher.getScenelength_Static())
+        // Steps forward only while a later entry exists; the position moves before the scene is read.
+        if (Speicher.getaScene_Static() < Speicher.getScenelength_Static())
         {
-            SceneManager.LoadScene(Speicher.getScene_Static());
             Speicher.aSceneChange_static(true);
+            SceneManager.LoadScene(Speicher.getScene_Static());
            
         }
        

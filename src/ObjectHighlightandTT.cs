@@ -50,8 +50,10 @@ public class ObjectHighlightandTT : MonoBehaviour, IPointerEnterHandler, IPointe
                 }
                 else
                 {
-                    // The raw object name becomes the tooltip text here.
+                    // The raw object name becomes the tooltip text here; standardTooltip replaces it
+                    // for "return" while advtooltip is on.
                     TooltipScreenSpaceUI.ShowTooltip_Static(button.transform.name);
+                    standardTooltip();
                 }
             }
         }
@@ -90,8 +92,8 @@ public class ObjectHighlightandTT : MonoBehaviour, IPointerEnterHandler, IPointe
                     "\nÜberträgt Bild vom Computer zum Beamer");
                 break;
             case "COMP2B":
-                TooltipScreenSpaceUI.ShowTooltip_Static("<color=#ff0000>HDMI 2-Anschluss</color>" + 
-                    "\nÜberträgt Bild und Ton zum Beamer" +
+                TooltipScreenSpaceUI.ShowTooltip_Static("<color=#ff0000>Computer 2-Anschluss</color>" + 
+                    "\nÜberträgt Bild vom Computer zum Beamer" +
                     "\nKann auch als Bildausgang verwendet werden");
                 break;
             case "Audio1B":

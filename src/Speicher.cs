@@ -50,7 +50,7 @@ public class Speicher : MonoBehaviour
     /// </summary>
     private int getScene()
     {
-        Debug.Log(lastScene[aScene] + " ; " + aScene);
+        Debug.Log(lastScene[aScene-1] + " ; " + aScene);
         return lastScene[aScene-1];
     }
     private void clearScenes()

@@ -57,17 +57,37 @@ public class PlayerTests
     public void AnschlussUndBedienfeldTooltips()
     {
         Start();
-        Do("click Anschluesse", "hover HDMI1B");
-        Assert.Contains("HDMI1B (not interactable)", Screen());
-        Assert.Equal("Tooltip: <color=#ff0000>HDMI 1-Anschluss</color>\\nÜberträgt Bild und Ton zum Beamer", Tooltip());
+        Do("click Anschluesse", "hover COMP2B");
+        Assert.Contains("COMP2B (not interactable)", Screen());
+        Assert.Equal("Tooltip: <color=#ff0000>Computer 2-Anschluss</color>\\nÜberträgt Bild vom Computer zum Beamer\\nKann auch als Bildausgang verwendet werden", Tooltip());
         Do("leave");
-        Assert.Contains("HDMI1B", Screen());
+        Assert.Contains("COMP2B", Screen());
         Assert.Null(Tooltip());
         Do("hover EscB");
         Assert.Contains("EscB (not interactable)", Screen());
         Assert.Equal("Tooltip: <color=#ff0000>Esc-Taste</color>\\nBeendet verwendete Funktion\\nRückkehr zu vorherigem Menü", Tooltip());
         Do("hover DEL");
         Assert.Null(Tooltip());
+    }
+
+    [Fact]
+    public void VorNachZurueck()
+    {
+        Start();
+        Do("click Fernbedienung", "click Split", "click return", "click vor");
+        Assert.Equal("scene 5", Screen()[0]);
+        Assert.DoesNotContain("Exception", Do("click vor"));
+        Assert.Equal("scene 5", Screen()[0]);
+    }
+
+    [Fact]
+    public void ZurueckTooltipMitTipps()
+    {
+        Start();
+        Do("click Anschluesse", "hover return");
+        Assert.Equal("Tooltip: return", Tooltip());
+        Do("leave", "click Tipps", "hover return");
+        Assert.Equal("Tooltip: <color=#ff0000>Zurück</color>\\nBringt dich zur letzten Seite zurück", Tooltip());
     }
 
     [Fact]
