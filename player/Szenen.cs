@@ -2,6 +2,7 @@
 // field wiring that the scripts read, and every button wired to the method offered for it.
 // Panels and pages hold no art.
 using System;
+using System.Reflection;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -170,6 +171,6 @@ public static class Szenen
     /// <summary>Sets a field as the editor's serialization does, private [SerializeField] ones too.</summary>
     private static void Set(object target, string field, object value)
     {
-        target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(target, value);
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
     }
 }
