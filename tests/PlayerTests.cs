@@ -7,15 +7,15 @@ using Xunit;
 /// <summary>Each test starts the player anew and feeds it commands as a user types them.</summary>
 public class PlayerTests
 {
-    private static string Do(params string[] lines)
+    /// <summary>What the player prints while it runs the action.</summary>
+    private static string Capture(Action action)
     {
         var console = Console.Out;
         var output = new StringWriter();
         Console.SetOut(output);
         try
         {
-            foreach (var line in lines)
-                Player.Execute(line);
+            action();
         }
         finally
         {
@@ -24,17 +24,13 @@ public class PlayerTests
         return output.ToString();
     }
 
+    private static string Do(params string[] lines) => Capture(() => Array.ForEach(lines, Player.Execute));
+
     private static string[] Screen() => Do("screen").Split('\n', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries);
 
     private static string Tooltip() => Screen().FirstOrDefault(line => line.StartsWith("Tooltip"));
 
-    private static void Start()
-    {
-        var console = Console.Out;
-        Console.SetOut(TextWriter.Null);
-        Player.Start();
-        Console.SetOut(console);
-    }
+    private static void Start() => Capture(Player.Start);
 
     [Fact]
     public void NavigationUndVerlauf()
