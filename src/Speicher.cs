@@ -16,12 +16,12 @@ public class Speicher : MonoBehaviour
 
     private void Awake()
     {
-        Instance = this;
-
         // The object survives scene loads. When more than one object tagged Main exists, this one
-        // is destroyed.
+        // is destroyed and Instance stays on the surviving one.
         if (GameObject.FindGameObjectsWithTag("Main").Length > 1)
             Destroy(gameObject);
+        else
+            Instance = this;
         DontDestroyOnLoad(gameObject);
 
     }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Dweiss;
+using UnityEngine;
 using Xunit;
 
 /// <summary>Each test starts the player anew and feeds it commands as a user types them.</summary>
@@ -47,6 +48,7 @@ public class PlayerTests
         Do("click Fernbedienung", "click Split", "click home");
         Assert.Equal("scene 0", Screen()[0]);
         Assert.Equal(0, Speicher.getScenelength_Static());
+        Assert.Same(GameObject.FindGameObjectsWithTag("Main").Single(), Speicher.Instance.gameObject);
     }
 
     [Fact]
