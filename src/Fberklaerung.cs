@@ -23,8 +23,7 @@ public class Fberklaerung : MonoBehaviour
         Aspect.SetActive(false);
     }
     private void show(){
-        string x = Speicher.fbtaste_rueck();
-        switch (x) { 
+        switch (Speicher.fbtaste_rueck()) { 
             case"Split":
 
                 Split.SetActive(true);

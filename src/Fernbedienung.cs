@@ -29,7 +29,7 @@ public class Fernbedienung : MonoBehaviour,IPointerEnterHandler,IPointerExitHand
 
         }
         else { 
-            TooltipScreenSpaceUI.ShowTooltip_Static(""+ button.transform.name);
+            TooltipScreenSpaceUI.ShowTooltip_Static(button.transform.name);
 
         }
         
@@ -56,8 +56,7 @@ public class Fernbedienung : MonoBehaviour,IPointerEnterHandler,IPointerExitHand
     /// </summary>
     private void tooltipanzeigen()
     {
-        string hilfe = button.transform.name;
-        switch (hilfe) {
+        switch (button.transform.name) {
             case "CK":
                 // The color tag is TextMeshPro rich text, rendering the button title in red above
                 // the description.

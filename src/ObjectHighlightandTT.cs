@@ -72,8 +72,7 @@ public class ObjectHighlightandTT : MonoBehaviour, IPointerEnterHandler, IPointe
     /// </summary>
     private void tooltipanzeigen()
     {
-        string btname = button.transform.name;
-        switch (btname)
+        switch (button.transform.name)
         {
             case "LANB":
                 TooltipScreenSpaceUI.ShowTooltip_Static("<color=#ff0000>LAN-Anschluss</color>" +
@@ -150,8 +149,7 @@ public class ObjectHighlightandTT : MonoBehaviour, IPointerEnterHandler, IPointe
     /// </summary>
     private void bedienfeld()
     {
-        string btname = button.transform.name;
-        switch (btname)
+        switch (button.transform.name)
         {
             case "EinAusB":
                 TooltipScreenSpaceUI.ShowTooltip_Static("<color=#ff0000>Ein/Aus-Taste</color>" +
@@ -207,8 +205,7 @@ public class ObjectHighlightandTT : MonoBehaviour, IPointerEnterHandler, IPointe
     /// </summary>
     private void standardTooltip()
     {
-        string btname = button.transform.name;
-        if (advtooltip && btname == "return")
+        if (advtooltip && button.transform.name == "return")
         {
             TooltipScreenSpaceUI.ShowTooltip_Static("<color=#ff0000>Zurück</color>" +
                     "\nBringt dich zur letzten Seite zurück");
