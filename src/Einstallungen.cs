@@ -130,9 +130,9 @@ public class Einstallungen : MonoBehaviour
     /// <summary>
     /// Same mapping as loadPicture() but for a given index instead of pic.
     /// </summary>
-    private void loadPicture(int hilfe)
+    private void loadPicture(int seite)
     {
-        switch (hilfe)
+        switch (seite)
         {
             case 0:
                 hide();

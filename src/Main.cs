@@ -76,19 +76,19 @@ public class Main : MonoBehaviour
         
     }
     
-    public void weiter(string scene1)
+    public void weiter(string sceneText)
     {
         
         
         // The scene index comes in as text from the UI event; a non-number loads nothing.
-        if (int.TryParse(scene1, out int scene2))
+        if (int.TryParse(sceneText, out int scene))
         {
             // Loading a scene by index clears the by-name choice, so the settings pages go back to
             // stepping mode.
             Speicher.gewaehlt_static(false);
-            SceneManager.LoadScene(scene2);
-            Debug.Log("scene in main.cs= " + scene2);
-            Speicher.SceneSafe_Static(scene2);
+            SceneManager.LoadScene(scene);
+            Debug.Log("scene in main.cs= " + scene);
+            Speicher.SceneSafe_Static(scene);
 
         }
         else
